@@ -1,0 +1,7 @@
+package ru.obnetia.sdk.dorbetra
+
+interface ETagRepository {
+    val lastETag: String?
+
+    fun saveETag(eTag: String?)
+}
