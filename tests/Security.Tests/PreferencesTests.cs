@@ -5,29 +5,36 @@ using RU.Obnetia.Sdk.Dorbetra;
 using Xunit;
 
 namespace Security.Tests {
-	// Application.Context's preferences are shared: the fixture reads the tag before any test saves one.
+	// Application.Context's preferences are shared: the fixture reads the tag before any test saves
+	// one, and serves one file at DORBETRA_CERTIFICATES_URL for the whole collection.
 	[CollectionDefinition ("Preferences")]
-	public sealed class PreferencesCollection : ICollectionFixture<PreferencesCollection> {
+	public sealed class PreferencesCollection : ICollectionFixture<PreferencesCollection>, IDisposable {
 		public readonly string? ETagBeforeAnySave = new ETagRepositoryImpl (Application.Context).LastETag;
-	}
-
-	[Collection ("Preferences")]
-	public sealed class PreferencesTests : IDisposable {
-		readonly PreferencesCollection preferences;
-		readonly string file = Path.GetTempFileName ();
+		public readonly string File = Path.GetTempFileName ();
 		readonly CertificatesServer.Server server;
 
-		public PreferencesTests (PreferencesCollection preferences)
+		public PreferencesCollection ()
 		{
-			this.preferences = preferences;
 			var url = new Uri (Environment.GetEnvironmentVariable ("DORBETRA_CERTIFICATES_URL")!);
-			server = new CertificatesServer.Server (url.Host, url.Port, file);
+			server = new CertificatesServer.Server (url.Host, url.Port, File);
 		}
 
 		public void Dispose ()
 		{
 			server.Dispose ();
-			File.Delete (file);
+			System.IO.File.Delete (File);
+		}
+	}
+
+	[Collection ("Preferences")]
+	public sealed class PreferencesTests {
+		readonly PreferencesCollection preferences;
+		readonly string file;
+
+		public PreferencesTests (PreferencesCollection preferences)
+		{
+			this.preferences = preferences;
+			file = preferences.File;
 		}
 
 		[Fact]
