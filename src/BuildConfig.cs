@@ -10,20 +10,20 @@ namespace RU.Obnetia.Sdk.Dorbetra {
 	[global::Android.Runtime.RegisterAttribute ("ru/obnetia/sdk/dorbetra/BuildConfig", DoNotGenerateAcw=true)]
 	public sealed class BuildConfig : global::Java.Lang.Object {
 		[global::Android.Runtime.RegisterAttribute ("BUILD_TYPE")]
-		public const string BuildType = (string) "release";
+		public const string BuildType = "release";
 
 		[global::Android.Runtime.RegisterAttribute ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 
 		[global::Android.Runtime.RegisterAttribute ("LIBRARY_PACKAGE_NAME")]
-		public const string LibraryPackageName = (string) "ru.obnetia.sdk.dorbetra";
+		public const string LibraryPackageName = "ru.obnetia.sdk.dorbetra";
 
 		/// <summary>
 		/// These are C# constants, so their values are copied into calling assemblies at build time
 		/// and a changed library value reaches them only after they are rebuilt.
 		/// </summary>
 		[global::Android.Runtime.RegisterAttribute ("VERSION")]
-		public const string Version = (string) "1.2.3";
+		public const string Version = "1.2.3";
 		internal static new nint class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
