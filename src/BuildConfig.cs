@@ -55,11 +55,11 @@ namespace RU.Obnetia.Sdk.Dorbetra {
 		{
 			// A non-zero handle means a derived type already created the Java object; creating
 			// another here would leave two Java instances for one peer.
-			if (((global::Java.Lang.Object) this).Handle != global::System.IntPtr.Zero)
+			if (Handle != global::System.IntPtr.Zero)
 				return;
 
 			{
-				global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+				global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// TransferLocalRef hands the local reference to this peer, so it must not be
 				// deleted here as well.
 				SetHandle (__result.Handle, JniHandleOwnership.TransferLocalRef);

@@ -38,7 +38,7 @@ namespace RU.Obnetia.Sdk.Dorbetra {
 		[global::Android.Runtime.RegisterAttribute (".ctor", "(Lru/obnetia/sdk/dorbetra/ETagRepository;)V", "")]
 		public unsafe CertificateRequest (global::RU.Obnetia.Sdk.Dorbetra.IETagRepository? eTagRepository) : base (global::System.IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Lang.Object) this).Handle != global::System.IntPtr.Zero)
+			if (Handle != global::System.IntPtr.Zero)
 				return;
 
 			try {
@@ -46,7 +46,7 @@ namespace RU.Obnetia.Sdk.Dorbetra {
 				// A null repository is sent as a null Java reference; whether that is accepted is
 				// decided by the Java constructor.
 				__args [0] = new JniArgumentValue (eTagRepository == null ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) eTagRepository).Handle);
-				global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.StartCreateInstance ("(Lru/obnetia/sdk/dorbetra/ETagRepository;)V", ((object) this).GetType (), __args);
+				global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.StartCreateInstance ("(Lru/obnetia/sdk/dorbetra/ETagRepository;)V", GetType (), __args);
 				SetHandle (__result.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Lru/obnetia/sdk/dorbetra/ETagRepository;)V", this, __args);
 			} finally {
@@ -66,7 +66,7 @@ namespace RU.Obnetia.Sdk.Dorbetra {
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (context == null ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? global::System.IntPtr.Zero : context.Handle);
 				// A nonvirtual call is enough because the class is sealed and has no Java wrapper,
 				// so no override can exist.
 				global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.InvokeNonvirtualObjectMethod ("getCertificates.(Landroid/content/Context;)Ljava/lang/String;", this, __args);

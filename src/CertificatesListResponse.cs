@@ -44,7 +44,7 @@ namespace RU.Obnetia.Sdk.Dorbetra {
 		[global::Android.Runtime.RegisterAttribute (".ctor", "(Ljava/util/List;Ljava/util/List;)V", "")]
 		public unsafe CertificatesListResponse (global::System.Collections.Generic.IList<string?> blackList, global::System.Collections.Generic.IList<string?> whiteList) : base (global::System.IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Lang.Object) this).Handle != global::System.IntPtr.Zero)
+			if (Handle != global::System.IntPtr.Zero)
 				return;
 
 			// Each list becomes a JNI local reference owned by this constructor. The finally block
@@ -56,7 +56,7 @@ namespace RU.Obnetia.Sdk.Dorbetra {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_blackList);
 				__args [1] = new JniArgumentValue (native_whiteList);
-				global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.StartCreateInstance ("(Ljava/util/List;Ljava/util/List;)V", ((object) this).GetType (), __args);
+				global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.StartCreateInstance ("(Ljava/util/List;Ljava/util/List;)V", GetType (), __args);
 				SetHandle (__result.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/util/List;Ljava/util/List;)V", this, __args);
 			} finally {
@@ -164,13 +164,13 @@ namespace RU.Obnetia.Sdk.Dorbetra {
 			[global::Android.Runtime.RegisterAttribute (".ctor", "(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", "")]
 			public unsafe Companion (global::Kotlin.Jvm.Internal.DefaultConstructorMarker? _constructor_marker) : base (global::System.IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
-				if (((global::Java.Lang.Object) this).Handle != global::System.IntPtr.Zero)
+				if (Handle != global::System.IntPtr.Zero)
 					return;
 
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (_constructor_marker == null ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) _constructor_marker).Handle);
-					global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.StartCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", ((object) this).GetType (), __args);
+					__args [0] = new JniArgumentValue (_constructor_marker == null ? global::System.IntPtr.Zero : _constructor_marker.Handle);
+					global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.StartCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", GetType (), __args);
 					SetHandle (__result.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance ("(Lkotlin/jvm/internal/DefaultConstructorMarker;)V", this, __args);
 				} finally {

@@ -43,7 +43,7 @@ namespace RU.Obnetia.Sdk.Dorbetra {
 		[global::Android.Runtime.RegisterAttribute (".ctor", "(Ljava/util/List;Ljava/util/List;)V", "")]
 		public unsafe CertificatesLists (global::System.Collections.Generic.IList<string?> whiteList, global::System.Collections.Generic.IList<string?> blackList) : base (global::System.IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Lang.Object) this).Handle != global::System.IntPtr.Zero)
+			if (Handle != global::System.IntPtr.Zero)
 				return;
 
 			// Local references owned by this constructor; the finally block releases them whatever
@@ -54,7 +54,7 @@ namespace RU.Obnetia.Sdk.Dorbetra {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_whiteList);
 				__args [1] = new JniArgumentValue (native_blackList);
-				global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.StartCreateInstance ("(Ljava/util/List;Ljava/util/List;)V", ((object) this).GetType (), __args);
+				global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.StartCreateInstance ("(Ljava/util/List;Ljava/util/List;)V", GetType (), __args);
 				SetHandle (__result.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/util/List;Ljava/util/List;)V", this, __args);
 			} finally {
