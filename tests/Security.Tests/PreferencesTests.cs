@@ -29,12 +29,10 @@ namespace Security.Tests {
 	[Collection ("Preferences")]
 	public sealed class PreferencesTests {
 		readonly PreferencesCollection preferences;
-		readonly string file;
 
 		public PreferencesTests (PreferencesCollection preferences)
 		{
 			this.preferences = preferences;
-			file = preferences.File;
 		}
 
 		[Fact]
@@ -58,15 +56,15 @@ namespace Security.Tests {
 			var repository = new ETagRepositoryImpl (Application.Context);
 			var request = new CertificateRequest (repository);
 			var time = new DateTime (2026, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-			string eTag = Write (file, "{\"a\":1}", time);
+			string eTag = Write (preferences.File, "{\"a\":1}", time);
 			Assert.Equal ("{\"a\":1}", request.GetCertificates (Application.Context));
 			Assert.Equal (eTag, repository.LastETag);
 
 			// Same length and time, so the same ETag: the server answers 304 and the kept body returns.
-			Write (file, "{\"b\":2}", time);
+			Write (preferences.File, "{\"b\":2}", time);
 			Assert.Equal ("{\"a\":1}", request.GetCertificates (Application.Context));
 
-			eTag = Write (file, "{\"b\":2}", time.AddMinutes (1));
+			eTag = Write (preferences.File, "{\"b\":2}", time.AddMinutes (1));
 			Assert.Equal ("{\"b\":2}", request.GetCertificates (Application.Context));
 			Assert.Equal (eTag, repository.LastETag);
 		}
@@ -76,7 +74,7 @@ namespace Security.Tests {
 		{
 			var repository = new ETagRepositoryImpl (Application.Context);
 			repository.SaveETag ("\"kept\"");
-			File.Delete (file);
+			File.Delete (preferences.File);
 			var error = Assert.Throws<Java.Lang.Throwable> (() => new CertificateRequest (repository).GetCertificates (Application.Context));
 			Assert.Contains ("FileNotFoundException", error.Message);
 			Assert.Equal ("\"kept\"", repository.LastETag);
